@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Linq;
+using System.Management;
 using System.Net.NetworkInformation;
 using System.Resources;
 using Xunit;
@@ -27,6 +28,38 @@ namespace ProteccioInfantilWPF.Tests
             Assert.Equal(OperationalStatus.Up, nic.OperationalStatus);
             Assert.Contains(nic.NetworkInterfaceType, new[] { NetworkInterfaceType.Ethernet, NetworkInterfaceType.Wireless80211 });
             Assert.Contains(nic.GetIPProperties().GatewayAddresses, g => g.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork);
+        }
+
+        // Els DNS de les configuracions WMI de la connexió activa (activa = true) o de les altres, triades com fa Logica
+        private static object[] Dns(bool activa)
+        {
+            var descripcio = Logica.GetActiveEthernetOrWifiNetworkInterface().Description;
+            return new ManagementClass("Win32_NetworkAdapterConfiguration").GetInstances().Cast<ManagementObject>()
+                .Where(o => ((bool)o["IPEnabled"] && (string)o["Description"] == descripcio) == activa)
+                .Select(o => o["DNSServerSearchOrder"]).ToArray();
+        }
+
+        [Fact]
+        public void AplicarProteccio_PosaElsDnsAmbFiltreNomesALaConnexioActiva()
+        {
+            var altres = Dns(false);
+
+            Logica.SetDNS(Logica.DNSPROTECTED);
+
+            Assert.Equal(new[] { "1.1.1.3", "1.0.0.3" }, Dns(true).Single());
+            Assert.Equal(altres, Dns(false));
+        }
+
+        [Fact]
+        public void RetirarProteccio_PosaElsDnsDeGoogleOAutomatics()
+        {
+            // Amb el botó de Google activat
+            Logica.SetDNS(Logica.DNSGoogle);
+            Assert.Equal(new[] { "8.8.8.8", "8.8.4.4" }, Dns(true).Single());
+
+            // Sense Google: DNS automàtic
+            Logica.UnsetDNS();
+            Assert.Null(Dns(true).Single());
         }
     }
 }
