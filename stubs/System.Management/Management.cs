@@ -43,7 +43,7 @@ namespace System.Management
     public class ManagementClass
     {
         // Les configuracions es fan una vegada i es mantenen mentre dura el procés
-        private static readonly Lazy<ManagementObject[]> configuracions = new Lazy<ManagementObject[]>(() =>
+        private static readonly ManagementObject[] configuracions =
             NetworkInterface.GetAllNetworkInterfaces().Select(nic =>
             {
                 var propietats = nic.GetIPProperties();
@@ -54,7 +54,7 @@ namespace System.Management
                     ? propietats.DnsAddresses.Select(a => a.ToString()).ToArray()
                     : null;
                 return o;
-            }).ToArray());
+            }).ToArray();
 
         private readonly string path;
 
@@ -67,7 +67,7 @@ namespace System.Management
         {
             if (path != "Win32_NetworkAdapterConfiguration")
                 throw new NotSupportedException(path);
-            return (ManagementObject[])configuracions.Value.Clone();
+            return configuracions;
         }
     }
 }
