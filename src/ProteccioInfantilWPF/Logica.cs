@@ -40,9 +40,11 @@ namespace ProteccioInfantilWPF
             if (oNic == null)
                 return;
             //Modificació de paràmetres de la clase Window Management Instrumentation (WMI) bàsica
-            var oMc = new ManagementClass("Win32_NetworkAdapterConfiguration");
+            using (var oMc = new ManagementClass("Win32_NetworkAdapterConfiguration"))
             //Mirem la suma de propietats que tenim
-            foreach (ManagementObject o in oMc.GetInstances())
+            using (var oInstances = oMc.GetInstances())
+            foreach (ManagementObject o in oInstances)
+            using (o)
             {
                 //Si tenim les propietats habilitades, coincideis descriptions entre allò capturat i allò que tenim, canviem les propietats
                 if ((bool)o["IPEnabled"] && o["Description"].ToString().Equals(oNic.Description))
@@ -66,9 +68,11 @@ namespace ProteccioInfantilWPF
             var oNic = Logica.GetActiveEthernetOrWifiNetworkInterface();
             if (oNic == null)
                 return;
-            var oMc = new ManagementClass("Win32_NetworkAdapterConfiguration");
+            using (var oMc = new ManagementClass("Win32_NetworkAdapterConfiguration"))
             //Mirem la suma de propietats que tenim
-            foreach (ManagementObject o in oMc.GetInstances())
+            using (var oInstances = oMc.GetInstances())
+            foreach (ManagementObject o in oInstances)
+            using (o)
             {
                 //Si tenim les propietats habilitades, coincideis descriptions entre allò capturat i allò que tenim, canviem les propietats
                 if ((bool)o["IPEnabled"] && o["Description"].ToString().Equals(oNic.Description))
@@ -114,16 +118,23 @@ namespace ProteccioInfantilWPF
         }
 
         /// <summary>
-        /// Returns the published version as a plain integer, or 0 when no request is made. Since 0
+        /// Returns the published version as a plain integer, or 0 when no request is made or it fails. Since 0
         /// never exceeds a parsed local version, that result never triggers the update path.
         /// </summary>
         public static int CheckVersion()
         {
             if(new System.Random().Next(0,100)>= 50)
             {
-                WebClient client = new WebClient();
-                // A download or number-format failure is not caught here and reaches the caller.
-                return System.Convert.ToInt32(client.DownloadString("https://alnofen.example/proteccio-infantil/versio/vproteccioinfantil.txt"));
+                // Sense connexió, o si el text no és un número, no es compta cap versió més nova
+                try
+                {
+                    using (WebClient client = new WebClient())
+                        return System.Convert.ToInt32(client.DownloadString("https://alnofen.example/proteccio-infantil/versio/vproteccioinfantil.txt"));
+                }
+                catch (System.Exception)
+                {
+                    return 0;
+                }
             }
             else
             {

@@ -3,14 +3,18 @@
 // reals d'aquesta màquina, i només els membres que crida Logica. Els DNS que s'hi posen es
 // guarden a la instància mentre dura el procés; no es canvia res del sistema.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
 
 namespace System.Management
 {
-    public class ManagementBaseObject
+    // Res a alliberar: no hi ha cap connexió amb WMI
+    public class ManagementBaseObject : IDisposable
     {
+        public void Dispose() { }
+
         private readonly Dictionary<string, object> propietats = new Dictionary<string, object>();
 
         public object this[string propertyName]
@@ -40,7 +44,21 @@ namespace System.Management
         }
     }
 
-    public class ManagementClass
+    public class ManagementObjectCollection : IEnumerable, IDisposable
+    {
+        private readonly ManagementObject[] objectes;
+
+        internal ManagementObjectCollection(ManagementObject[] objectes)
+        {
+            this.objectes = objectes;
+        }
+
+        public IEnumerator GetEnumerator() => objectes.GetEnumerator();
+
+        public void Dispose() { }
+    }
+
+    public class ManagementClass : IDisposable
     {
         // Les configuracions es fan una vegada i es mantenen mentre dura el procés
         private static readonly ManagementObject[] configuracions =
@@ -63,11 +81,13 @@ namespace System.Management
             this.path = path;
         }
 
-        public ManagementObject[] GetInstances()
+        public ManagementObjectCollection GetInstances()
         {
             if (path != "Win32_NetworkAdapterConfiguration")
                 throw new NotSupportedException(path);
-            return configuracions;
+            return new ManagementObjectCollection(configuracions);
         }
+
+        public void Dispose() { }
     }
 }

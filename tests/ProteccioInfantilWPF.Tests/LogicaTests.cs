@@ -19,6 +19,14 @@ namespace ProteccioInfantilWPF.Tests
             Assert.Subset(noms.ToHashSet(), new[] { "view/mainwindow.baml", "view/helpwindow.baml", "view/okwindow.baml" }.ToHashSet());
         }
 
+        // En obrir-se, el programa compara CheckVersion amb la seva versió: sense resposta del lloc no ha de fallar
+        [Fact]
+        public void CheckVersion_SenseResposta_NoHiHaVersioMesNova()
+        {
+            for (int i = 0; i < 30; i++)
+                Assert.Equal(0, Logica.CheckVersion());
+        }
+
         [Fact]
         public void GetActiveEthernetOrWifiNetworkInterface_TriaUnaConnexioActivaAmbPortaDEnllacIPv4()
         {
