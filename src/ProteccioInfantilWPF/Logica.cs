@@ -3,6 +3,7 @@ using System.Linq;
 using System.Management;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Windows;
 
 
@@ -21,21 +22,18 @@ namespace ProteccioInfantilWPF
             // Picks the first interface that is up, is Wi-Fi or Ethernet, and has an IPv4 gateway.
             // It returns null when none matches; among several matches the order of the system
             // enumeration decides.
-            var Nic = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(a =>
+            return NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(a =>
                 a.OperationalStatus == OperationalStatus.Up && (a.NetworkInterfaceType == NetworkInterfaceType.Wireless80211 ||
                                                                 a.NetworkInterfaceType == NetworkInterfaceType.Ethernet) &&
-                a.GetIPProperties().GatewayAddresses.Any(g => g.Address.AddressFamily.ToString() == "InterNetwork"));
-
-            return Nic;
+                a.GetIPProperties().GatewayAddresses.Any(g => g.Address.AddressFamily == AddressFamily.InterNetwork));
         }
 
         /// <summary>
         /// Writes the given addresses, in order, as the DNS search order of the active interface.
         /// Does nothing when no active interface is found.
         /// </summary>
-        public static void SetDNS(string[] DnsString)
+        public static void SetDNS(string[] Dns)
         {
-            string[] Dns = DnsString;
             var oNic = Logica.GetActiveEthernetOrWifiNetworkInterface();
             if (oNic == null)
                 return;
@@ -100,16 +98,13 @@ namespace ProteccioInfantilWPF
         {
             try
             {
-                ProcessStartInfo processInfo;
-                Process process;
-
-                processInfo = new ProcessStartInfo("cmd.exe");
+                ProcessStartInfo processInfo = new ProcessStartInfo("cmd.exe");
                 processInfo.UseShellExecute = true;
                 processInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 processInfo.Verb = "runas";
                 processInfo.Arguments = "/c ipconfig /flushdns";
 
-                process = Process.Start(processInfo);
+                Process.Start(processInfo);
             }
             catch (System.Exception e)
             {

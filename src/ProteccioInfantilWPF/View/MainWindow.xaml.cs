@@ -139,9 +139,7 @@ namespace ProteccioInfantilWPF
             this.Cursor = Cursors.Wait;
 
             //Mirem si hi ha una versio mes nova de les actuals
-            var assembly = Assembly.GetExecutingAssembly().GetName();
-
-            string numVersion = assembly.Version.ToString();
+            string numVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             lblVersio.Content = "Versió: " + numVersion;
             int versio = int.Parse(numVersion.Replace(".", string.Empty));
 
